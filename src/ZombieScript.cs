@@ -31,12 +31,12 @@ public class ZombieScript : MonoBehaviour
     {
         if (zombieRun && zombieClimb)
         {
-            zombieRb.velocity = new Vector3(0f, Config.zombieSpeedClimb * Time.deltaTime, 0f);
+            zombieRb.velocity = new Vector3(0f, Config.zombieSpeedClimb, 0f);
         }
         else if (zombieRun && !zombieClimb)
         {
             transform.LookAt(target.position);
-            zombieRb.velocity = transform.forward * Config.zombieSpeedRun * Time.deltaTime;
+            zombieRb.velocity = transform.forward * Config.zombieSpeedRun;
         }
 
         // Runs only once, because zombieClimb is cleared below. Snapping z to the player's z lines
@@ -52,10 +52,10 @@ public class ZombieScript : MonoBehaviour
     }
     private void OnCollisionEnter(Collision collision)
     {
-        if (collision.gameObject.tag == "Brick" || collision.gameObject.tag == "Zombie")
+        if (zombieRun && (collision.gameObject.tag == "Brick" || collision.gameObject.tag == "Zombie"))
         {
             // Clearing zombieRun stops Update from setting velocity, so gravity makes the zombie
-            // fall. Every Brick or Zombie contact scores, including repeat contacts.
+            // fall. Only the contact that knocks a running zombie down scores.
             zombieRun = false;
             zombieRb.useGravity = true;
             gameController.Score();

@@ -45,8 +45,10 @@ public class ZombieTests
     public void BrickOrZombieContactScoresAndKnocksTheZombieDown(string tag, int points)
     {
         var height = Frames(1).y;
-        zombie.SendMessage("OnCollisionEnter", new Collision { gameObject = new GameObject { tag = tag } });
+        var contact = new Collision { gameObject = new GameObject { tag = tag } };
+        zombie.SendMessage("OnCollisionEnter", contact);
         Assert.Equal(points == 1, Frames(50).y < height);
+        zombie.SendMessage("OnCollisionEnter", contact);
         Assert.Equal(points, game.score);
     }
 
